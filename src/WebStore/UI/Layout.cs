@@ -1,0 +1,18 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+namespace WebStore.UI
+{
+	/// <summary>
+	/// Master page with no load-time logic; its markup alone supplies the shared layout.
+	/// </summary>
+	public class layout : System.Web.UI.MasterPage {
+		protected void Page_Load(object sender, EventArgs e) {
+		}
+	}
+}
